@@ -43,6 +43,8 @@ public class CounterMethodEditorTests
 	[Fact]
 	public void ListsDiagnosticCountersWithTextCheckedAsEnabled()
 	{
+		// a model assigned before, as when a method is reloaded, leaves no items behind
+		m_Editor.GC = Model("JBIT eDiagnostic False");
 		m_Editor.GC = m_GC;
 
 		Assert.Equal(new Object[] { "Front inlet temperature actual [JFIT]",

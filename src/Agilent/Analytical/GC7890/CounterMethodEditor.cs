@@ -169,6 +169,9 @@ namespace Agilent.Analytical.GC7890
 				Assembly.GetExecutingAssembly());
 			CultureInfo ci = System.Threading.Thread.CurrentThread.CurrentUICulture;
 
+			// drop the items of a previous model
+			counterList.Items.Clear();
+
 			// loop over counters
 			for (int i = 0; i < m_GC.Counter.Method.Length; i++)
 			{
