@@ -179,10 +179,8 @@ namespace Agilent.Analytical.GC7890
 				if (m_GC.Counter.Configuration[i].Type != CounterTypeID.eDiagnostic)
 					continue;
 
-				// get the counter ID
-				uint IDAsUInt32 = m_GC.Counter.Method[i].ID;
-				// decode it
-				String id = Utilities.DecodeCounterID(IDAsUInt32);
+				// get the counter ID and decode it
+				String id = Utilities.DecodeCounterID(m_GC.Counter.Method[i].ID);
 
 				// get the display text for this item
 				String text = GetCounterDisplayText(id, rm, ci);
@@ -224,10 +222,8 @@ namespace Agilent.Analytical.GC7890
 				if (m_GC.Counter.Configuration[i].Type != CounterTypeID.eDiagnostic)
 					continue;
 
-				// get the counter ID
-				uint IDAsUInt32 = m_GC.Counter.Method[i].ID;
-				// decode it
-				String id = Utilities.DecodeCounterID(IDAsUInt32);
+				// get the counter ID and decode it
+				String id = Utilities.DecodeCounterID(m_GC.Counter.Method[i].ID);
 
 				// get the display text for this item
 				String text = GetCounterDisplayText(id, rm, ci);
