@@ -30,12 +30,10 @@ public class Utilities
 			throw new ArgumentOutOfRangeException("mnemonic", "Only 4-character mnemonics are allowed");
 
 		// Each character is cut to its low byte. For example, "ABCD" gives 0x41424344.
-		uint id = ((uint)(byte)mnemonic[0] << 24) +
-				  ((uint)(byte)mnemonic[1] << 16) +
-				  ((uint)(byte)mnemonic[2] << 8) +
-				  ((uint)(byte)mnemonic[3]);
-
-		return id;
+		return ((uint)(byte)mnemonic[0] << 24) +
+			   ((uint)(byte)mnemonic[1] << 16) +
+			   ((uint)(byte)mnemonic[2] << 8) +
+			   ((uint)(byte)mnemonic[3]);
 	}
 
 }
